@@ -1,6 +1,6 @@
 using System.Diagnostics;
 using System.Diagnostics.Contracts;
-using System.Diagnostics.Contracts.Internal;
+using System.Runtime.CompilerServices;
 using System.Reflection;
 using System.Runtime.ConstrainedExecution;
 
