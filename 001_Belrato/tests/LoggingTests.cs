@@ -1,6 +1,9 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Threading.Tasks;
 using Belrato.Diagnostics.Logging;
+using Belrato.Diagnostics.Logging.Adapters.Default;
 using Belrato.Diagnostics.Logging.Adapters.NLog;
 using NLog.Config;
 using NLog.Targets;
@@ -85,6 +88,27 @@ namespace Belrato.Tests
             Assert.StartsWith("Fatal|Belrato.Diagnostics.Logging.TaskHandlerExtensions|Exception: System.InvalidOperationException: no logger", target.Logs[1]);
             Action nullTask = () => ((Task)null).HandleExceptionAsync();
             Assert.Throws<ArgumentNullException>(nullTask);
+        }
+
+        [Fact]
+        public void DebugLoggerWritesToTheDebugOutput()
+        {
+            var writer = new StringWriter();
+            var listener = new TextWriterTraceListener(writer);
+            Trace.Listeners.Add(listener);
+            try
+            {
+                new DebugLogger().Warn(new Exception("dbg"), ExceptionLoggingOptions.Message, "debug {0}", 5);
+                new DebugLogger().Info();
+            }
+            finally
+            {
+                listener.Flush();
+                Trace.Listeners.Remove(listener);
+            }
+
+            var nl = Environment.NewLine;
+            Assert.Equal("Exception: dbg,debug 5" + nl + "null log message" + nl, writer.ToString());
         }
     }
 }
