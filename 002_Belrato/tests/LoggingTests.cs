@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Threading.Tasks;
 using Belrato.Diagnostics.Logging;
 using Belrato.Diagnostics.Logging.Adapters.Default;
 using Belrato.Diagnostics.Logging.Adapters.NLog;
@@ -77,6 +78,15 @@ namespace Belrato.Tests
             }
 
             Assert.Equal("debug 5" + Environment.NewLine, writer.ToString());
+        }
+
+        [Fact]
+        public void HandleExceptionAsyncRefusesANullTask()
+        {
+            Action nullTask = () => ((Task)null).HandleExceptionAsync();
+
+            var exception = Assert.Throws<ArgumentNullException>(nullTask);
+            Assert.Contains("task != null", exception.Message);
         }
     }
 }

@@ -44,9 +44,8 @@ namespace Belrato.Diagnostics.Logging
         /// </returns>
         public static Task HandleExceptionAsync(this Task task, ILog logger = null)
         {
-            // This Contract.Requires has an empty body, so a null task reaches ContinueWith and
-            // throws NullReferenceException there.
-            Contract.Requires<ArgumentNullException>(task != null, null, "task != null");
+            // A null task is refused here with ArgumentNullException, before ContinueWith.
+            __ContractsRuntime.Requires<ArgumentNullException>(task != null, null, "task != null");
 
             return task.ContinueWith(
                 t =>
