@@ -88,5 +88,32 @@ namespace Belrato.Tests
             var exception = Assert.Throws<ArgumentNullException>(nullTask);
             Assert.Contains("task != null", exception.Message);
         }
+
+        [Fact]
+        public void HandleExceptionAsyncRaisesTheEventAfterLoggingAtFatal()
+        {
+            var target = Configure();
+            var task = Task.FromException(new InvalidOperationException("failed"));
+            Task raised = null;
+            int logsWhenRaised = 0;
+            Action<Task> handler = t =>
+            {
+                raised = t;
+                logsWhenRaised = target.Logs.Count;
+            };
+            TaskHandlerExtensions.TaskExceptionRaised += handler;
+            try
+            {
+                task.HandleExceptionAsync(new NLogWrapperLogger(NLog.LogManager.GetLogger("given"))).Wait();
+            }
+            finally
+            {
+                TaskHandlerExtensions.TaskExceptionRaised -= handler;
+            }
+
+            Assert.Same(task, raised);
+            Assert.Equal(1, logsWhenRaised);
+            Assert.StartsWith("Fatal|given|type:System.InvalidOperationException", target.Logs[0]);
+        }
     }
 }

@@ -27,7 +27,8 @@ namespace Belrato.Diagnostics.Logging
             // nulling it between the check and the call.
             var raised = TaskExceptionRaised;
 
-            // With no subscribers nothing happens. HandleExceptionAsync does not raise this event.
+            // With no subscribers nothing happens. HandleExceptionAsync raises this event once a
+            // faulted task's exceptions are logged.
             if (raised != null)
             {
                 raised(task);
@@ -80,6 +81,9 @@ namespace Belrato.Diagnostics.Logging
                         // rethrown even when no logger is given.
                         return true;
                     });
+
+            // Subscribers are notified only after every inner exception has been logged.
+            InvokeTaskExceptionRaised(task);
         }
 
         #endregion
