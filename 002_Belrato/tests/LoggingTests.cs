@@ -40,6 +40,16 @@ namespace Belrato.Tests
         }
 
         [Fact]
+        public void GetCurrentClassLoggerIsNamedAfterTheCallingClass()
+        {
+            var target = Configure();
+
+            LogManager.GetCurrentClassLogger().Warn("w {0}", 1);
+
+            Assert.Equal(new[] { "Warn|Belrato.Tests.LoggingTests|w 1" }, target.Logs);
+        }
+
+        [Fact]
         public void WrapperFormatsMessageTypeAndExceptionLines()
         {
             var target = Configure();

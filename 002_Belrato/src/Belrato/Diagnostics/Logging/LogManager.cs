@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using Belrato.Diagnostics.Logging.Adapters.NLog;
 
 namespace Belrato.Diagnostics.Logging
@@ -40,8 +41,12 @@ namespace Belrato.Diagnostics.Logging
         /// <returns></returns>
         public static ILog GetCurrentClassLogger()
         {
-            // Returns the shared instance, not a logger per calling class.
-            return Logger;
+            // Frame 1 is the caller, so the logger is named after the calling class; false skips
+            // file and line lookup. The static methods keep the shared instance.
+            var stackFrame = new StackFrame(1, false);
+            var currentLogger = NLog.LogManager.GetLogger(stackFrame.GetMethod().DeclaringType.FullName);
+
+            return new NLogWrapperLogger(currentLogger);
         }
 
         #endregion
