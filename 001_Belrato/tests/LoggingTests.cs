@@ -71,19 +71,19 @@ namespace Belrato.Tests
             Action<Task> handler = raised.Add;
             TaskHandlerExtensions.TaskExceptionRaised += handler;
             var task = Task.FromException(new InvalidOperationException("failed"));
-            var unlogged = Task.FromException(new InvalidOperationException("no logger"));
+            var withoutLogger = Task.FromException(new InvalidOperationException("no logger"));
 
             try
             {
                 task.HandleExceptionAsync(new NLogWrapperLogger(NLog.LogManager.GetLogger("given")));
-                unlogged.HandleExceptionAsync();
+                withoutLogger.HandleExceptionAsync();
             }
             finally
             {
                 TaskHandlerExtensions.TaskExceptionRaised -= handler;
             }
 
-            Assert.Equal(new[] { task, unlogged }, raised);
+            Assert.Equal(new[] { task, withoutLogger }, raised);
             Assert.StartsWith("Fatal|given|Exception: System.InvalidOperationException: failed", target.Logs[0]);
             Assert.StartsWith("Fatal|Belrato.Diagnostics.Logging.TaskHandlerExtensions|Exception: System.InvalidOperationException: no logger", target.Logs[1]);
             Action nullTask = () => ((Task)null).HandleExceptionAsync();
