@@ -56,10 +56,9 @@ namespace Belrato.Tests
             var log = new NLogWrapperLogger(NLog.LogManager.GetLogger("wrapper"));
 
             log.Error(new Exception("boom"), ExceptionLoggingOptions.Message, "ctx {0}", 7);
-            log.Error(new Exception("boom"), ExceptionLoggingOptions.Message, "bad {1}", 7);
+            log.Error(new Exception("boom"), ExceptionLoggingOptions.Message, "bad {x}");
 
-            var formatError = Assert.Throws<FormatException>(() => string.Format("bad {1}", 7)).Message;
-            Assert.Equal(new[] { "Error|wrapper|Exception: boom,ctx 7", "Error|wrapper|" + formatError }, target.Logs);
+            Assert.Equal(new[] { "Error|wrapper|Exception: boom,ctx 7", "Error|wrapper|Exception: boom,bad {x}" }, target.Logs);
             Assert.Throws<ArgumentNullException>(() => new NLogWrapperLogger(null));
         }
 

@@ -78,11 +78,12 @@ namespace Belrato.Diagnostics.Logging
             {
                 // Note the different separators: a space without args, a comma with args. Example:
                 // "Exception: boom" and "id {0}" with args {7} give "Exception: boom,id 7".
+                // A malformed format keeps the exception text and the message as given.
                 return args == null ? string.Format("{0} {1}", exceptionMessage, logMessage) : exceptionMessage + "," + string.Format(logMessage, args);
             }
-            catch (FormatException formatException)
+            catch (FormatException)
             {
-                return formatException.Message;
+                return exceptionMessage + "," + logMessage;
             }
 
         }
