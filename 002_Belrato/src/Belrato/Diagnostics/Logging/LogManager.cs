@@ -51,7 +51,7 @@ namespace Belrato.Diagnostics.Logging
 
         #endregion
 
-        #region Pouss F'Log
+        #region Log Methods
 
         /// <summary>
         ///     Debugs the specified name.
@@ -121,7 +121,7 @@ namespace Belrato.Diagnostics.Logging
 
         #endregion
 
-        #region Is F'Log
+        #region Level Checks
 
         /// <summary>
         ///     Gets a value indicating whether this instance is debug enabled.
